@@ -129,10 +129,9 @@ namespace CXML_XMLHelper
         {
             if (element != null)
             {
-                // InnerText of an XmlElement is not null, so an empty element reaches ChangeType
-                // with "" and throws for numeric T; needGetName is not used.
+                // An empty or blank element leaves dt unchanged; needGetName is not used.
                 string getdata = element.InnerText;
-                if (getdata != null)
+                if (!string.IsNullOrWhiteSpace(getdata))
                 {
                     dt = (T)Convert.ChangeType(getdata, typeof(T));
                 }
