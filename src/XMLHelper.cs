@@ -25,14 +25,14 @@ namespace CXML_XMLHelper
         /// </summary>
         public static Dictionary<string, string> New_GetOtherData(XmlElement element, string excludeString)
         {
-            var regx = excludeString.Split(',').ToList<string>();//排除某些元素属性
+            var excludeNames = excludeString.Split(',').ToList<string>();//排除某些元素属性
             var otherdic = new Dictionary<string, string>();
             foreach (XmlAttribute xitem in element.Attributes)
             {
                 var name = xitem.Name;
                 // Attribute names are unique within one element, so the Keys check only guards
                 // against repeats that cannot occur here.
-                if (!regx.Contains(name) && !otherdic.Keys.Contains(name))
+                if (!excludeNames.Contains(name) && !otherdic.Keys.Contains(name))
                 {
                     otherdic.Add(name, xitem.Value);
                 }
@@ -48,12 +48,12 @@ namespace CXML_XMLHelper
         public static string Get_SplicString<T>(string[] all, string name, char spc, ref T data)
         {
             var value = "";
-            var fristdata = all.Where(x => x.Contains(name)).FirstOrDefault();
-            if (fristdata != null)
+            var firstEntry = all.Where(x => x.Contains(name)).FirstOrDefault();
+            if (firstEntry != null)
             {
                 // An entry containing name but no spc makes Split return one element, and index 1
                 // then throws.
-                value = fristdata.Split(spc)[1];
+                value = firstEntry.Split(spc)[1];
                 if (!string.IsNullOrWhiteSpace(value))
                 {
                     // data.GetType() throws when data is null, so data needs a non-null initial
@@ -110,11 +110,11 @@ namespace CXML_XMLHelper
         {
             if (element != null)
             {
-                XmlAttribute keygetdata = element.Attributes[needGetName];
-                if (keygetdata != null && !string.IsNullOrWhiteSpace(keygetdata.Value))
+                XmlAttribute attribute = element.Attributes[needGetName];
+                if (attribute != null && !string.IsNullOrWhiteSpace(attribute.Value))
                 {
                     //获取需要的属性值
-                    dt = (T)Convert.ChangeType(keygetdata.Value, typeof(T));
+                    dt = (T)Convert.ChangeType(attribute.Value, typeof(T));
                 }
             }
             return dt;
@@ -130,10 +130,10 @@ namespace CXML_XMLHelper
             if (element != null)
             {
                 // An empty or blank element leaves dt unchanged; needGetName is not used.
-                string getdata = element.InnerText;
-                if (!string.IsNullOrWhiteSpace(getdata))
+                string innerText = element.InnerText;
+                if (!string.IsNullOrWhiteSpace(innerText))
                 {
-                    dt = (T)Convert.ChangeType(getdata, typeof(T));
+                    dt = (T)Convert.ChangeType(innerText, typeof(T));
                 }
             }
             return dt;
